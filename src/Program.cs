@@ -19,18 +19,18 @@ namespace Shell {
         }
 
         static void Compose(){
-            DirectoryCatalog DevCat = new DirectoryCatalog(".");
-            AssemblyCatalog myCat = new AssemblyCatalog(Assembly.GetExecutingAssembly());
+            DirectoryCatalog directoryCatalog = new DirectoryCatalog(".");
+            AssemblyCatalog assemblyCatalog = new AssemblyCatalog(Assembly.GetExecutingAssembly());
             AggregateCatalog catalogs = new AggregateCatalog();
             // Only this catalog is rescanned later; the aggregate passes its changes on to the
             // container.
-            catalogs.Catalogs.Add(DevCat);
-            catalogs.Catalogs.Add(myCat);
+            catalogs.Catalogs.Add(directoryCatalog);
+            catalogs.Catalogs.Add(assemblyCatalog);
             //create a composition container
             var container = new CompositionContainer(catalogs);
 
             //create the refresh helper for the directory catalog
-            RefreshCatalog refresh = new RefreshCatalog(DevCat);
+            RefreshCatalog refresh = new RefreshCatalog(directoryCatalog);
 
             //compose our export
             container.ComposeParts(refresh);
